@@ -1,0 +1,54 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using ELTEFEN.BLL;
+using ELTEFEN.MODEL;
+public class downsDetail : System.Web.UI.Page
+{
+    /// <summary>
+    /// Static, so this one value is shared by every request to the page.
+    /// </summary>
+    private static int id;
+    protected Label lblname;
+    protected Label lbllanguage;
+    protected Label lblfilesize;
+    protected Label lblsystem;
+    protected Label lbldate;
+    protected Label lblhit;
+    protected Literal licontent;
+    protected LinkButton LinkButton1;
+    protected HiddenField hfurl;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+     if(!IsPostBack){
+      id= Convert.ToInt32(Request.QueryString["num"]);
+            Down ar = ELTEFEN.BLL.DownBLL.GetDownbyId(id);
+            lblname.Text = ar.Dname;
+            lbllanguage.Text = ar.Dtype.Dtname;
+            // Keeps the first nine characters of the culture-formatted date and throws if that
+            // text is shorter than nine.
+            lbldate.Text = ar.Daddtime.ToString().Substring(0,9);
+            lblfilesize.Text = ar.Dfilesize;
+            lblhit.Text = ar.Dhit.ToString();
+            lblsystem.Text = ar.Dsystem;
+            hfurl.Value = ar.Downurl;
+            licontent.Text = ar.Dcontent;
+    }   
+    }
+
+    /// <summary>
+    /// The download target is read again from the query string and the data layer, not from hfurl.
+    /// </summary>
+    protected void LinkButton1_Click(object sender, EventArgs e)
+    {
+        int num = Convert.ToInt32(Request.QueryString["num"]);
+        Down ar = ELTEFEN.BLL.DownBLL.GetDownbyId(num);
+        // Redirect ends the response by throwing ThreadAbortException after it sends the location.
+        Response.Redirect(ar.Downurl);
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Data.OleDb;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+namespace MirNet.Admin
+{
+    public class ArticleEdit4 : MirNet.UI.BasePage
+    {
+        protected HtmlHead Head1;
+        protected HtmlForm form1;
+        protected HtmlAnchor aPreview;
+        protected AtomNet.Web.UI.WebControls.FCKeditor.FCKeditor FCKeditor5;
+        protected Button btnSubmit;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (!Page.IsPostBack)
+            {
+                FCKeditor5.Value = dp.ExecuteScalar("SELECT Ftext FROM [text] WHERE FID = 4").ToString();
+
+            }
+        }
+
+        protected void btnSubmit_Click(object sender, EventArgs e)
+        {
+            int b = dp.ExecuteNonQuery("UPDATE [text] SET FText = ? WHERE FID = 4",
+                new OleDbParameter("FText", FCKeditor5.Value ?? ""));
+
+            if (b > 0)
+            {
+                Response.Write("<script>alert('数据已提交！');location.href='ArticleEdit4.aspx'</script>");
+            }
+            else
+            {
+                Response.Write("<script>alert('数据失败！');location.href='ArticleEdit4.aspx'</script>");
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+namespace MirNet
+{
+    public class Logout : System.Web.UI.Page
+    {
+        protected HtmlForm form1;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            System.Web.HttpContext.Current.Session.Clear();
+            System.Web.Security.FormsAuthentication.SignOut();
+            Response.Redirect("index.htm");
+        }
+    }
+}

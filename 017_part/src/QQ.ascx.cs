@@ -1,0 +1,13 @@
+using System;
+using ELTEFEN.BLL;
+using CQMODEL;
+
+public partial class UserControl_QQ : System.Web.UI.UserControl
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        // Runs on every request, postbacks included, because IsPostBack is never checked.
+        Literal1.Text = FootBLL.GetQQText().Text;
+        
+    }
+}
