@@ -9,7 +9,7 @@ using System.Data.SqlClient;
 using ELTEFEN.BLL;
 using ELTEFEN.MODEL;
 
-public partial class Admin_zh_New_AdminNewManger : System.Web.UI.Page
+public partial class Admin_zh_New_updater : System.Web.UI.Page
 {
 
     protected void Page_Load(object sender, EventArgs e)
@@ -25,7 +25,7 @@ public partial class Admin_zh_New_AdminNewManger : System.Web.UI.Page
 
            
             int NewId = Convert.ToInt32(Request.QueryString["aid"]); 
-            Article article = ArticleBLL.GetArticlebyId(NewId);
+            ELTEFEN.MODEL.Article article = ArticleBLL.GetArticlebyId(NewId);
              HFClassId.Value = Convert.ToString(article.AId);
             DropDownList1.SelectedValue = Convert.ToString(article.AType.AtId);
             this.Title_Input.Text = article.ATitle;
@@ -40,7 +40,7 @@ public partial class Admin_zh_New_AdminNewManger : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
 
-        Article article = new Article();
+        ELTEFEN.MODEL.Article article = new ELTEFEN.MODEL.Article();
         article.AId = Convert.ToInt32(HFClassId.Value);
         article.ATitle = this.Title_Input.Text;
 

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using ELTEFEN.MODEL;
 using ELTEFEN.BLL;
 
-public partial class Admin_zh_Down_AdminDownManger : System.Web.UI.Page
+public partial class Admin_zh_Down_updater : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -1,6 +1,5 @@
 using System;
 using ELTEFEN.BLL;
-using CQMODEL;
 
 public partial class UserControl_QQ : System.Web.UI.UserControl
 {

@@ -1,6 +1,5 @@
 using System;
 using ELTEFEN.BLL;
-using CQMODEL;
 
 public partial class UserControl_footer : System.Web.UI.UserControl
 {

@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public partial class Admin_zh_Products_AdminProManager : System.Web.UI.Page
+public partial class Admin_zh_Products_updater : System.Web.UI.Page
 {
     /// <summary>
     /// Loads the product named by the "pid" query value into the edit form on first display, after
