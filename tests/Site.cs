@@ -85,9 +85,8 @@ namespace Tests
             }
             if (button != null)
             {
-                Match b = Regex.Match(page.Html, "<input[^>]*name=\"([^\"]*)\"[^>]*id=\"(\\w+_)?" + Regex.Escape(button) + "\"[^>]*>");
-                Assert.True(b.Success, "no button " + button);
-                form[b.Groups[1].Value] = Attribute(b.Value, "value") ?? "";
+                string tag = Tag(page.Html, button);
+                form[Attribute(tag, "name")] = Attribute(tag, "value") ?? "";
             }
             if (eventTarget != null)
             {
@@ -121,9 +120,14 @@ namespace Tests
         /// </summary>
         public static string FieldName(string html, string id)
         {
-            Match m = Regex.Match(html, "name=\"([^\"]*)\"[^>]*id=\"(\\w+_)?" + Regex.Escape(id) + "\"");
-            Assert.True(m.Success, "no field " + id);
-            return m.Groups[1].Value;
+            return Attribute(Tag(html, id), "name");
+        }
+
+        private static string Tag(string html, string id)
+        {
+            Match m = Regex.Match(html, "<[^>]*\\sid=\"(\\w+_)?" + Regex.Escape(id) + "\"[^>]*>");
+            Assert.True(m.Success, "no control " + id);
+            return m.Value;
         }
 
         /// <summary>

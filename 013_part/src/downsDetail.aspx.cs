@@ -30,9 +30,8 @@ public class downsDetail : System.Web.UI.Page
             Down ar = ELTEFEN.BLL.DownBLL.GetDownbyId(id);
             lblname.Text = ar.Dname;
             lbllanguage.Text = ar.Dtype.Dtname;
-            // Keeps the first nine characters of the culture-formatted date and throws if that
-            // text is shorter than nine.
-            lbldate.Text = ar.Daddtime.ToString().Substring(0,9);
+            // The whole date part, whatever the lengths of its month and day.
+            lbldate.Text = ar.Daddtime.ToString("yyyy-MM-dd");
             lblfilesize.Text = ar.Dfilesize;
             lblhit.Text = ar.Dhit.ToString();
             lblsystem.Text = ar.Dsystem;
@@ -48,6 +47,8 @@ public class downsDetail : System.Web.UI.Page
     {
         int num = Convert.ToInt32(Request.QueryString["num"]);
         Down ar = ELTEFEN.BLL.DownBLL.GetDownbyId(num);
+        // Counts the download before leaving for the file.
+        ELTEFEN.BLL.DownBLL.sethit(ar.Dhit + 1, ar.Did);
         // Redirect ends the response by throwing ThreadAbortException after it sends the location.
         Response.Redirect(ar.Downurl);
     }

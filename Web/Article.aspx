@@ -1,0 +1,8 @@
+<%@ Page Language="C#" MasterPageFile="~/Menu.Master" AutoEventWireup="true" Inherits="Article" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h2>技术文章</h2>
+    <asp:DataList ID="DataList1" runat="server">
+        <ItemTemplate><a href='newsDetail.aspx?num=<%# Eval("AId") %>'><%# Eval("ATitle") %></a> <%# Eval("AAddDate") %></ItemTemplate>
+    </asp:DataList>
+    <webdiyer:AspNetPager ID="AspNetPager1" runat="server" PageSize="17" OnPageChanged="AspNetPager1_PageChanged" />
+</asp:Content>
