@@ -57,7 +57,7 @@ public partial class Admin_zh_Down_AdminDownManger : System.Web.UI.Page
             imgName = imgName + (length >= 0 ? FileName.Substring(length) : "");
             FileUpload1.PostedFile.SaveAs(Server.MapPath(@"~/up_files/down") + "/" + imgName);
             Url_Input.Text = "~/up_files/down/" + imgName;
-            FileSize_Input.Text = filesize.ToString()+"KB";
+            FileSize_Input.Text = (filesize / 1024).ToString()+"KB";
             Label2.Text = "上传成功！";
         }
         else
