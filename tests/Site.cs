@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -94,7 +95,8 @@ namespace Tests
                 form["__EVENTARGUMENT"] = eventArgument ?? "";
             }
             HttpContent content;
-            if (files == null)
+            string formTag = Regex.Match(page.Html, "<form[^>]*>").Value;
+            if (!formTag.Contains("multipart/form-data"))
             {
                 content = new FormUrlEncodedContent(form);
             }
@@ -105,13 +107,18 @@ namespace Tests
                 {
                     multipart.Add(new StringContent(f.Value), f.Key);
                 }
-                foreach (KeyValuePair<string, (string, byte[])> f in files)
+                // Every file box is sent, an empty one with no file name, as a browser does.
+                Dictionary<string, (string, byte[])> chosen = (files ?? new()).ToDictionary(f => FieldName(page.Html, f.Key), f => f.Value);
+                foreach (Match box in Regex.Matches(page.Html, "<input type=\"file\" name=\"([^\"]*)\""))
                 {
-                    multipart.Add(new ByteArrayContent(f.Value.Item2), FieldName(page.Html, f.Key), f.Value.Item1);
+                    (string fileName, byte[] bytes) = chosen.GetValueOrDefault(box.Groups[1].Value, ("", new byte[0]));
+                    ByteArrayContent file = new ByteArrayContent(bytes);
+                    file.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data") { Name = "\"" + box.Groups[1].Value + "\"", FileName = "\"" + fileName + "\"" };
+                    multipart.Add(file);
                 }
                 content = multipart;
             }
-            string action = WebUtility.HtmlDecode(Attribute(Regex.Match(page.Html, "<form[^>]*>").Value, "action"));
+            string action = WebUtility.HtmlDecode(Attribute(formTag, "action"));
             return Send(new HttpRequestMessage(HttpMethod.Post, new Uri(page.Url, action)) { Content = content }, follow);
         }
 
@@ -131,10 +138,18 @@ namespace Tests
         }
 
         /// <summary>
-        /// The postback target of a link whose text is text (a pager link or a grid command).
+        /// The postback target of a link whose text is text (a pager link or a grid command), in the
+        /// table row that shows row when one is named.
         /// </summary>
-        public static (string, string) PostBackLink(string html, string text)
+        public static (string, string) PostBackLink(string html, string text, string row = null)
         {
+            if (row != null)
+            {
+                int at = html.IndexOf(row);
+                Assert.True(at >= 0, "no row " + row);
+                int start = html.LastIndexOf("<tr", at);
+                html = html.Substring(start, html.IndexOf("</tr>", at) - start);
+            }
             Match m = Regex.Match(html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\\)\"[^>]*>" + Regex.Escape(text) + "</a>");
             if (!m.Success)
             {
@@ -142,6 +157,16 @@ namespace Tests
             }
             Assert.True(m.Success, "no postback link " + text);
             return (m.Groups[1].Value, m.Groups[2].Value);
+        }
+
+        /// <summary>
+        /// The name of the text box showing value (a grid row's edit box has no id).
+        /// </summary>
+        public static string BoxWithValue(string html, string value)
+        {
+            Match m = Regex.Match(html, "<input[^>]*value=\"" + Regex.Escape(value) + "\"[^>]*>");
+            Assert.True(m.Success, "no box with " + value);
+            return Attribute(m.Value, "name");
         }
 
         /// <summary>
