@@ -173,7 +173,8 @@ namespace MirNet.UI
             }
 
             PageSource.DataSource = Table.DefaultView;
-            PageSource.AllowPaging = true;
+            // A page size of 0 lists every row, as .NET's PagedDataSource takes it (Mono's would list none).
+            PageSource.AllowPaging = PageCount > 0;
             PageSource.PageSize = PageCount;
             PageSource.CurrentPageIndex = CurrentIndex;
 
@@ -199,7 +200,8 @@ namespace MirNet.UI
             }
 
             PageSource.DataSource = Table.DefaultView;
-            PageSource.AllowPaging = true;
+            // A page size of 0 lists every row, as .NET's PagedDataSource takes it (Mono's would list none).
+            PageSource.AllowPaging = PageCount > 0;
             PageSource.PageSize = PageCount;
             PageSource.CurrentPageIndex = CurrentIndex;
 

@@ -1,0 +1,14 @@
+<%@ Page Language="C#" AutoEventWireup="true" ValidateRequest="false" Inherits="MirNet.Admin.ArticleEdit4" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server">
+    <title>汇款方式</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+    <h3>汇款方式 <a id="aPreview" runat="server" href="../Banks.aspx" target="_blank">预览</a></h3>
+    <FCKeditorV2:FCKeditor ID="FCKeditor5" runat="server" />
+    <asp:Button ID="btnSubmit" runat="server" Text="提交" OnClick="btnSubmit_Click" />
+    </form>
+</body>
+</html>

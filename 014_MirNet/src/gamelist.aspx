@@ -1,0 +1,18 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="MirNet.gamelist" %>
+<%@ Register Src="~/UserControls/SysHead.ascx" TagName="SysHead" TagPrefix="uc" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server">
+    <title>游戏列表</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+    <uc:SysHead ID="SysHead1" runat="server" />
+    <h2>游戏列表</h2>
+    <asp:DataList ID="DataList2" runat="server">
+        <HeaderTemplate>服务器名称 | 地址 | 状态 | 开放时间</HeaderTemplate>
+        <ItemTemplate><%# Eval("FName") %> | <%# Eval("FUrl") %> | <%# Eval("FState") %> | <%# Eval("FTime") %></ItemTemplate>
+    </asp:DataList>
+    </form>
+</body>
+</html>
