@@ -67,6 +67,7 @@ http {
     access_log off;
     client_max_body_size 20m;
     absolute_redirect off;
+    charset utf-8;
     client_body_temp_path $run/body;
     fastcgi_temp_path $run/fastcgi;
     proxy_temp_path $run/proxy;
