@@ -36,6 +36,22 @@ namespace Tests
 
         private static int Count(string table) => int.Parse(Site.Sql(Db, "SELECT count(*) FROM " + table));
 
+        /// <summary>
+        /// Fills table to its trial limit with rows (a column list and the SELECT over n(i) that
+        /// makes them), then adds one more through page: the trial notice, and nothing added.
+        /// </summary>
+        private static void AssertTrialLimit(string table, int limit, string rows, string page,
+            Dictionary<string, string> fields, Dictionary<string, (string, byte[])> files = null)
+        {
+            Site.Sql(Db, $"DELETE FROM {table}; WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < {limit}) "
+                + $"INSERT INTO {table}{rows} FROM n");
+            Site site = Site.WebAdmin();
+            Page refused = site.Post(site.Get(page), "Button1", fields, files: files);
+            Assert.Contains($"测试版本最多可以添加{limit}条信息！", refused.Html);
+            Assert.Equal(limit, Count(table));
+            Site.Sql(Db, "DELETE FROM " + table);
+        }
+
         [Fact]
         public void A9_RightShowsServerFacts()
         {
@@ -96,13 +112,7 @@ namespace Tests
         [Fact]
         public void A16_FiveAnnouncementsGiveTrialNoticeAndAddNothing()
         {
-            Site.Sql(Db, "DELETE FROM Affiche; WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 5) "
-                + "INSERT INTO Affiche(afTitle) SELECT 'A16满' || i FROM n");
-            Site site = Site.WebAdmin();
-            Page refused = site.Post(site.Get("Admin/zh/Affiche/AddAffiche.aspx"), "Button1", new() { ["txtAtitle"] = "A16多余" });
-            Assert.Contains("测试版本最多可以添加5条信息！", refused.Html);
-            Assert.Equal(5, Count("Affiche"));
-            Site.Sql(Db, "DELETE FROM Affiche");
+            AssertTrialLimit("Affiche", 5, "(afTitle) SELECT 'A16满' || i", "Admin/zh/Affiche/AddAffiche.aspx", new() { ["txtAtitle"] = "A16多余" });
         }
 
         [Fact]
@@ -251,13 +261,7 @@ namespace Tests
         [Fact]
         public void A11_TwentyArticlesGiveTrialNoticeAndAddNothing()
         {
-            Site.Sql(Db, "DELETE FROM articles; WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 20) "
-                + "INSERT INTO articles(aType, aTitle) SELECT 4, 'A11满' || i FROM n");
-            Site site = Site.WebAdmin();
-            Page refused = site.Post(site.Get("Admin/zh/New/AdminNewManger.aspx"), "Button1", new() { ["Title_Input"] = "A11多余" });
-            Assert.Contains("测试版本最多可以添加20条信息！", refused.Html);
-            Assert.Equal(20, Count("articles"));
-            Site.Sql(Db, "DELETE FROM articles");
+            AssertTrialLimit("articles", 20, "(aType, aTitle) SELECT 4, 'A11满' || i", "Admin/zh/New/AdminNewManger.aspx", new() { ["Title_Input"] = "A11多余" });
         }
 
         [Fact]
@@ -313,14 +317,9 @@ namespace Tests
         [Fact]
         public void A13_FiveDownloadsGiveTrialNoticeAndAddNothing()
         {
-            Site.Sql(Db, "DELETE FROM Downs; INSERT OR IGNORE INTO DownType(dtid, dtName) VALUES(1, '工具');"
-                + "WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 5) "
-                + "INSERT INTO Downs(dname, daddtime, dtype) SELECT 'A13满' || i, '2026-12-01 00:00:00', 1 FROM n");
-            Site site = Site.WebAdmin();
-            Page refused = site.Post(site.Get("Admin/zh/Down/AdminDownManger.aspx"), "Button1", new() { ["DName_Input"] = "A13多余" });
-            Assert.Contains("测试版本最多可以添加5条信息！", refused.Html);
-            Assert.Equal(5, Count("Downs"));
-            Site.Sql(Db, "DELETE FROM Downs");
+            Site.Sql(Db, "INSERT OR IGNORE INTO DownType(dtid, dtName) VALUES(1, '工具')");
+            AssertTrialLimit("Downs", 5, "(dname, daddtime, dtype) SELECT 'A13满' || i, '2026-12-01 00:00:00', 1", "Admin/zh/Down/AdminDownManger.aspx",
+                new() { ["DName_Input"] = "A13多余" });
         }
 
         [Fact]
@@ -380,14 +379,8 @@ namespace Tests
         [Fact]
         public void A15_FiveProductsGiveTrialNoticeAndAddNothing()
         {
-            Site.Sql(Db, "DELETE FROM products; WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 5) "
-                + "INSERT INTO products(pName, pType, pDateTime, pPrice) SELECT 'A15满' || i, 1, '2026-12-01 00:00:00', 1 FROM n");
-            Site site = Site.WebAdmin();
-            Page refused = site.Post(site.Get("Admin/zh/Products/AdminProManager.aspx"), "Button1",
-                new() { ["ProLongName_Input"] = "A15多余", ["ProPPice_Input"] = "1" }, files: new() { ["FileUpload1"] = ("box.jpg", Jpg) });
-            Assert.Contains("测试版本最多可以添加5条信息！", refused.Html);
-            Assert.Equal(5, Count("products"));
-            Site.Sql(Db, "DELETE FROM products");
+            AssertTrialLimit("products", 5, "(pName, pType, pDateTime, pPrice) SELECT 'A15满' || i, 1, '2026-12-01 00:00:00', 1", "Admin/zh/Products/AdminProManager.aspx",
+                new() { ["ProLongName_Input"] = "A15多余", ["ProPPice_Input"] = "1" }, new() { ["FileUpload1"] = ("box.jpg", Jpg) });
         }
 
         [Fact]
