@@ -34,6 +34,16 @@ namespace Tests
             return site.Post(editing, null, new() { [Site.BoxWithValue(editing.Html, name)] = newName }, target, argument);
         }
 
+        /// <summary>
+        /// Adds a category named name through the page's insert form (a DetailsView, whose box has no id).
+        /// </summary>
+        private static Page AddCategory(Site site, Page page, string name)
+        {
+            string box = Regex.Match(page.Html, "<input type=\"text\" name=\"([^\"]*)\" title=\"类别名称\"").Groups[1].Value;
+            (string target, string argument) = Site.PostBackLink(page.Html, "添加");
+            return site.Post(page, null, new() { [box] = name }, target, argument);
+        }
+
         private static int Count(string table) => int.Parse(Site.Sql(Db, "SELECT count(*) FROM " + table));
 
         /// <summary>
@@ -269,9 +279,7 @@ namespace Tests
         {
             Site site = Site.WebAdmin();
             Page add = site.Get("Admin/zh/Down/AddDownClass.aspx");
-            string box = Regex.Match(add.Html, "<input type=\"text\" name=\"([^\"]*)\" title=\"类别名称\"").Groups[1].Value;
-            (string target, string argument) = Site.PostBackLink(add.Html, "添加");
-            site.Post(add, null, new() { [box] = "A12类别" }, target, argument);
+            AddCategory(site, add, "A12类别");
 
             Page list = site.Get("Admin/zh/Down/AdminDownClass.aspx");
             Assert.Contains(">A12类别<", list.Html);
@@ -327,9 +335,7 @@ namespace Tests
         {
             Site site = Site.WebAdmin();
             Page page = site.Get("Admin/zh/Products/AdminProClass.aspx");
-            string box = Regex.Match(page.Html, "<input type=\"text\" name=\"([^\"]*)\" title=\"类别名称\"").Groups[1].Value;
-            (string target, string argument) = Site.PostBackLink(page.Html, "添加");
-            Page added = site.Post(page, null, new() { [box] = "A14类别" }, target, argument);
+            Page added = AddCategory(site, page, "A14类别");
             Assert.Contains(">A14类别<", added.Html);
 
             Page renamed = RenameInGrid(site, added, "A14类别", "A14新类别");
