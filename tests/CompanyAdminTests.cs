@@ -249,8 +249,10 @@ namespace Tests
             Page added = site.Post(add, "Button1", new()
             {
                 ["Title_Input"] = "A11文章", ["DropDownList1"] = "4", ["Plusher_Input"] = "A11作者", ["NewContent_Input"] = "<p>A11内容</p>",
+                ["AddDate_Input"] = "2026-01-02 03:04:05",
             });
             Assert.Contains("alert('添加成功！')", added.Html);
+            Assert.Equal("2026-01-02 03:04:05", Site.Sql(Db, "SELECT aAddDate FROM articles"));
 
             Page list = site.Get("Admin/zh/New/News.aspx");
             Assert.Matches("<td>A11文章</td><td>新闻动态</td>", list.Html);
@@ -304,15 +306,20 @@ namespace Tests
             Assert.NotEqual("", url);
             Assert.Contains("value=\"3KB\"", uploaded.Html);
             Assert.Equal(System.Net.HttpStatusCode.OK, site.Get(url.Substring(2)).Status);
+            AssertScriptUploadRefused(site, add);
 
-            Page saved = site.Post(uploaded, "Button1", new() { ["DName_Input"] = "A13下载", ["DropDownList1"] = "1", ["DSystem_Input"] = "Win", ["DContent_Input"] = "A13说明" });
+            Page saved = site.Post(uploaded, "Button1", new()
+            {
+                ["DName_Input"] = "A13下载", ["DropDownList1"] = "1", ["DSystem_Input"] = "Win", ["DContent_Input"] = "A13说明", ["AddDate_Input"] = "2026-01-02 03:04:05",
+            });
             Assert.Contains("alert('添加成功！')", saved.Html);
-            Assert.Equal("A13下载|" + url + "|3KB|1", Site.Sql(Db, "SELECT dname, downurl, dfilesize, dtype FROM Downs"));
+            Assert.Equal("A13下载|" + url + "|3KB|1|2026-01-02 03:04:05", Site.Sql(Db, "SELECT dname, downurl, dfilesize, dtype, daddtime FROM Downs"));
 
             Page list = site.Get("Admin/zh/Down/Down.aspx");
             Assert.Contains("<td>A13下载</td><td>工具</td>", list.Html);
             Page edit = Click(site, list, "编辑", "A13下载");
             Assert.Contains("/Admin/zh/Down/updater.aspx?did=", edit.Url.PathAndQuery);
+            AssertScriptUploadRefused(site, edit);
             Page edited = site.Post(edit, "Button1", new() { ["DName_Input"] = "A13改后", ["Hits_Input"] = "9" });
             Assert.Contains("alert('修改成功！')", edited.Html);
             Assert.Equal("A13改后|9|" + url, Site.Sql(Db, "SELECT dname, dhit, downurl FROM Downs"));
@@ -320,6 +327,17 @@ namespace Tests
             Page deleted = Click(site, site.Get("Admin/zh/Down/Down.aspx"), "删除", "A13改后");
             Assert.Contains("alert('删除成功！')", deleted.Html);
             Assert.Equal(0, Count("Downs"));
+        }
+
+        /// <summary>
+        /// A download page refuses a file that the server would run, and stores nothing.
+        /// </summary>
+        private static void AssertScriptUploadRefused(Site site, Page page)
+        {
+            Page refused = site.Post(page, "Button2", files: new() { ["FileUpload1"] = ("tool.aspx", Encoding.UTF8.GetBytes("<%= 1 %>")) });
+            Assert.Contains("不能上传该类型的文件！", refused.Html);
+            Assert.DoesNotMatch("df_\\d+\\.aspx", refused.Html);
+            Assert.Empty(System.IO.Directory.GetFiles(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Db), "..", "up_files", "down"), "*.aspx"));
         }
 
         [Fact]
@@ -351,9 +369,10 @@ namespace Tests
             Site.Sql(Db, "DELETE FROM products; INSERT OR IGNORE INTO producttype(ptid, ptName) VALUES(1, '软件')");
             Site site = Site.WebAdmin();
             Page added = site.Post(site.Get("Admin/zh/Products/AdminProManager.aspx"), "Button1",
-                new() { ["ProLongName_Input"] = "A15产品", ["ProPPice_Input"] = "99.5", ["DropDownList1"] = "1", ["ProContent_Input"] = "A15详情" },
+                new() { ["ProLongName_Input"] = "A15产品", ["ProPPice_Input"] = "99.5", ["DropDownList1"] = "1", ["ProContent_Input"] = "A15详情", ["ProAddDate_Input"] = "2026-01-02 03:04:05" },
                 files: new() { ["FileUpload1"] = ("box.jpg", Jpg) });
             Assert.Contains("alert('添加成功！')", added.Html);
+            Assert.Equal("2026-01-02 03:04:05", Site.Sql(Db, "SELECT pDateTime FROM products"));
             string image = Site.Sql(Db, "SELECT pImage FROM products");
             Assert.Matches("^pro_\\d+\\.jpg$", image);
             Assert.Equal(Jpg, System.IO.File.ReadAllBytes(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Db), "..", "up_files", "pro", image)));
@@ -417,6 +436,9 @@ namespace Tests
         {
             Page page = Site.Web().Get("Admin/Default.aspx", follow: false);
             Assert.Equal("/Login/Login.aspx", page.Location.AbsolutePath);
+            Page right = Site.Web().Get("Admin/Right.aspx", follow: false);
+            Assert.Equal("/Login/Login.aspx", right.Location?.AbsolutePath);
+            Assert.DoesNotContain("服务器名称", right.Html);
         }
     }
 }

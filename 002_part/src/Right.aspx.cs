@@ -10,6 +10,10 @@ public partial class Admin_Right : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["user"] == null)
+        {
+            Response.Redirect("~/Login/Login.aspx");
+        }
         if (!IsPostBack)
         {
             liInfo.Text = serverlist();

@@ -28,7 +28,7 @@ public partial class UploadPic : System.Web.UI.Page
             lblMessage.Text = "<script>alert('文件类型必须是“jpg或gif”格式的图片！');</script>";
             return;
         }
-        string picName = "pic_" + time.Year.ToString() + time.Month + time.Day + time.Hour + time.Minute + time.Second + time.Millisecond + picFile.Substring(position);
+        string picName = "pic_" + time.ToString("yyyyMMddHHmmssfff") + picFile.Substring(position);
         FileUpload1.PostedFile.SaveAs(Server.MapPath("~/up_files/pic") + "/" + picName);
         lblMessage.Text = ResolveUrl("~/up_files/pic/" + picName);
     }

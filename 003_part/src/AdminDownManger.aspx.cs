@@ -8,13 +8,21 @@ using System.Web.UI.HtmlControls;
 
 public partial class Admin_zh_Down_AdminDownManger : System.Web.UI.Page
 {
+    /// <summary>
+    /// 服务器会当作脚本执行的扩展名，这类文件不能上传到网站目录下
+    /// </summary>
+    public static readonly string[] ScriptExtensions = { ".aspx", ".asp", ".asa", ".asmx", ".ashx", ".axd", ".cer", ".config", ".php", ".rem", ".soap", ".svc" };
+
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["user"] == null)
         {
             Response.Redirect("~/Login/Login.aspx");
         }
-        AddDate_Input.Text = DateTime.Now.ToString();
+        if (!IsPostBack)
+        {
+            AddDate_Input.Text = DateTime.Now.ToString();
+        }
 
     }
     protected void Button1_Click(object sender, EventArgs e)
@@ -53,7 +61,12 @@ public partial class Admin_zh_Down_AdminDownManger : System.Web.UI.Page
             int filesize = FileUpload1.PostedFile.ContentLength;
             int length = FileUpload1.PostedFile.FileName.LastIndexOf(".");
             string FileName = FileUpload1.PostedFile.FileName;
-            string imgName = "df_" + dtime.Year.ToString() + dtime.Month + dtime.Day + dtime.Hour + dtime.Minute + dtime.Second + dtime.Millisecond + "";
+            if (length >= 0 && Array.IndexOf(ScriptExtensions, FileName.Substring(length).Trim().ToLower()) >= 0)
+            {
+                Label2.Text = "<script>alert('不能上传该类型的文件！');</script>";
+                return;
+            }
+            string imgName = "df_" + dtime.ToString("yyyyMMddHHmmssfff");
             imgName = imgName + (length >= 0 ? FileName.Substring(length) : "");
             FileUpload1.PostedFile.SaveAs(Server.MapPath(@"~/up_files/down") + "/" + imgName);
             Url_Input.Text = "~/up_files/down/" + imgName;

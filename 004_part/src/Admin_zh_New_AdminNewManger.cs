@@ -140,10 +140,9 @@ public class Admin_zh_New_AdminNewManger : System.Web.UI.Page, System.Web.Sessio
             // signed-out visitor.
             Response.Redirect("~/Login/Login.aspx");
         }
-        // Runs on every request, postbacks included, so any date typed by the user is replaced
-        // with the server's current time before Button1_Click reads it; wrapping this in
-        // !IsPostBack would keep the typed value.
-        AddDate_Input.Text = System.DateTime.Now.ToString();
+        if (!IsPostBack) {
+            AddDate_Input.Text = System.DateTime.Now.ToString();
+        }
     }
     
     protected void Button1_Click(object sender, System.EventArgs e) {
@@ -166,9 +165,7 @@ public class Admin_zh_New_AdminNewManger : System.Web.UI.Page, System.Web.Sessio
         newArticle.AAddDate = this.AddDate_Input.Text;
         newArticle.AContent = NewContent_Input.Value;
         int affRow = ELTEFEN.BLL.ArticleBLL.AddArticle(newArticle);
-        // Zero affected rows also counts as success here, unlike the delete and category pages,
-        // which require more than zero.
-        if ((affRow >= 0)) {
+        if ((affRow > 0)) {
             // The script goes into the label's text, so it runs only if the label renders its text
             // as raw HTML.
             lblMessage.Text = "<script>alert(\'添加成功！\');window.location=\'News.aspx\';</script>";

@@ -12,7 +12,7 @@ namespace ELTEFEN.DAL
     public static class ArticleDAL
     {
         /// <summary>
-        /// 分页显示文章，每页最多显示17条
+        /// 分页显示文章，每页显示pageSize条
         /// </summary>
         /// <param name="currentIndex"></param>
         /// <param name="pageSize"></param>
@@ -21,11 +21,11 @@ namespace ELTEFEN.DAL
         public static IList<Article> GetProbypage(int currentIndex, int pageSize, int typeid)
         {
             string sql;
-            // Page one is chosen when pageSize * (currentIndex - 1) is 0 and always takes 17 rows
-            // of the given type, ignoring pageSize.
+            // Page one is chosen when pageSize * (currentIndex - 1) is 0 and takes the newest
+            // pageSize rows of the given type.
             if (pageSize * (currentIndex - 1) == 0)
             {
-                sql = string.Format("select top 17 * from articles where atype = {0} order by aid desc", typeid);
+                sql = string.Format("select top {0} * from articles where atype = {1} order by aid desc", pageSize, typeid);
 
             }
             else

@@ -12,9 +12,10 @@ namespace ELTEFEN.DAL
     {
         public static readonly string CONN_STRING_NON_DTC = string.Concat(ConfigurationManager.AppSettings["SQLConnString"].ToString(), HttpContext.Current.Server.MapPath(ConfigurationManager.AppSettings["dbPath"]), ";");
 
+        [ThreadStatic]
         private static OleDbConnection connection;
         /// <summary>
-        /// 创建一个连接对象
+        /// 创建一个连接对象（每个线程一个，同时处理的请求不共用连接）
         /// </summary>
         public static OleDbConnection Connection
         {

@@ -38,7 +38,7 @@ namespace ELTEFEN.DAL
             
             if (pageSize * (currentIndex - 1) == 0)
             {
-                safeOleDb = string.Format("select top 17 * from downs order by did desc");
+                safeOleDb = string.Format("select top {0} * from downs order by did desc", pageSize);
             }
             else
             {

@@ -13,7 +13,7 @@ namespace ELTEFEN.DAL
     public static class ProductDAL
     {
         /// <summary>
-        /// 分页显示产品，每页最多只有16
+        /// 分页显示产品，每页显示pageSize条
         /// </summary>
         /// <param name="currentIndex"></param>
         /// <param name="pageSize"></param>
@@ -22,10 +22,10 @@ namespace ELTEFEN.DAL
         {
             string sql;
             // First page is detected when pageSize * (currentIndex - 1) is 0, so currentIndex 1 or
-            // pageSize 0 both land here and return a fixed 16 rows whatever pageSize says.
+            // pageSize 0 both land here and return the newest pageSize rows.
             if (pageSize * (currentIndex - 1) == 0)
             {
-                sql = "select top 16 * from products order by pid desc";
+                sql = string.Format("select top {0} * from products order by pid desc", pageSize);
             }
             else
             {

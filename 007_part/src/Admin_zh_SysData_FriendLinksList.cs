@@ -51,9 +51,7 @@ public class Admin_zh_SysData_FriendLinksList : System.Web.UI.Page
             lblMessage.Text = "<script>alert('文件类型必须是“jpg或gif”格式的图片！');</script>";
             return;
         }
-        // Date parts are joined without padding. Month 1 with day 12 and month 11 with day 2 both
-        // produce "112", so the name relies on the milliseconds to differ.
-        string newFileName = "fre" + dtNow.Year.ToString() + dtNow.Month + dtNow.Day + dtNow.Hour + dtNow.Minute + dtNow.Second + dtNow.Millisecond + "";
+        string newFileName = "fre" + dtNow.ToString("yyyyMMddHHmmssfff");
         newFileName += oldFileName.Substring(position);
         user.Img = newFileName;
         int i = FriendBLL.AddF(user);

@@ -68,7 +68,12 @@ public partial class Admin_zh_Down_updater : System.Web.UI.Page
             int filelength=FileUpload1.PostedFile.ContentLength;
             int filenames = FileUpload1.PostedFile.FileName.LastIndexOf(".");//返回上传文件扩展名的位置
             string filenames_str = FileUpload1.PostedFile.FileName;
-            string name="df_"+endTime.Year.ToString()+endTime.Month+endTime.Day+endTime.Hour+endTime.Minute+endTime.Second+endTime.Millisecond+"";
+            if (filenames >= 0 && Array.IndexOf(Admin_zh_Down_AdminDownManger.ScriptExtensions, filenames_str.Substring(filenames).Trim().ToLower()) >= 0)
+            {
+                Label2.Text = "<script>alert('不能上传该类型的文件！');</script>";
+                return;
+            }
+            string name="df_"+endTime.ToString("yyyyMMddHHmmssfff");
             string newname = name + (filenames >= 0 ? filenames_str.Substring(filenames) : "");//newname最终的文件名
             FileUpload1.PostedFile.SaveAs(Server.MapPath("~/up_files/down") + "/" + newname);
             Url_Input.Text = "~/up_files/down/" + newname;

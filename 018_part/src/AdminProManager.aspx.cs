@@ -86,9 +86,7 @@ public partial class Admin_zh_Products_updater : System.Web.UI.Page
                 lblMessage.Text = "<script>alert('文件类型必须是“jpg或gif”格式的图片！');</script>";
                 return;
             }
-            // Date parts are not zero-padded, so 1 Nov 2:05:09.007 gives "pro_2024112597" style
-            // names with variable length.
-            saveImg = "pro_" + time.Year.ToString() + time.Month + time.Day + time.Hour + time.Minute + time.Second + time.Millisecond + ""; //保存到数据库图片名
+            saveImg = "pro_" + time.ToString("yyyyMMddHHmmssfff"); //保存到数据库图片名
             saveImg += ImgFile.Substring(location);
         }
         

@@ -10,10 +10,6 @@ using ELTEFEN.MODEL;
 
 public partial class Admin_zh_Products_AdminProManager : System.Web.UI.Page
 {
-    /// <summary>
-    /// This also runs on postbacks, so the date read in Button1_Click is the time of the current
-    /// request.
-    /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
         // Response.Redirect(url) ends the request, so nothing below runs for visitors who are not
@@ -22,7 +18,10 @@ public partial class Admin_zh_Products_AdminProManager : System.Web.UI.Page
         {
             this.Response.Redirect("~/Login/Login.aspx");
         }
-        this.ProAddDate_Input.Text = DateTime.Now.ToString();
+        if (!IsPostBack)
+        {
+            this.ProAddDate_Input.Text = DateTime.Now.ToString();
+        }
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
@@ -53,9 +52,7 @@ public partial class Admin_zh_Products_AdminProManager : System.Web.UI.Page
         }
         else
         {
-            // Time parts are joined without padding, so month 1 day 12 and month 11 day 2 both
-            // give "112".
-            string filename = "pro_" + nowtime.Year.ToString() + nowtime.Month + nowtime.Day + nowtime.Hour + nowtime.Minute + nowtime.Second + nowtime.Millisecond + "";	 //得到当前时间组合的文件名
+            string filename = "pro_" + nowtime.ToString("yyyyMMddHHmmssfff");	 //得到当前时间组合的文件名
             filename = filename + img.Substring(postion);
             product.PImage = filename;
             // The record is stored first; the picture is written to disk only if the insert

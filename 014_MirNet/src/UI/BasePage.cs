@@ -72,7 +72,7 @@ namespace MirNet.UI
         #region 返回日期格式的字符
         public static string GetTimeFile()
         {
-            return DateTime.Now.ToString().Replace(" ", "").Replace(":", "").Replace("-", "");//年月日时分秒
+            return DateTime.Now.ToString("yyyyMMddHHmmss");//年月日时分秒
         }
         #endregion
 
@@ -130,7 +130,7 @@ namespace MirNet.UI
                     dgExport.Items[index].Cells[4].Attributes.Add("style", "vnd.ms-excel.numberformat: @");////设置字符串类型
 
 
-                    if (dgExport.Columns.Count > 7)
+                    if (dgExport.Items[index].Cells.Count > 7)
                         dgExport.Items[index].Cells[6].Text = DateTime.Parse(dgExport.Items[index].Cells[6].Text).ToString("yyyy-MM-dd");
                     ////将时间内容设置成短时间格式
 
@@ -141,7 +141,7 @@ namespace MirNet.UI
                 Response.Clear();
                 Response.Buffer = true;
                 Response.Charset = "gb2312";
-                Response.ContentEncoding = System.Text.Encoding.UTF7;
+                Response.ContentEncoding = System.Text.Encoding.GetEncoding("gb2312");
                 Response.ContentType = "application/ms-excel";
                 Response.AppendHeader("Content-Disposition", "attachment;filename= ExportFile.xls");
                 System.IO.StringWriter stringWrite = new System.IO.StringWriter();
@@ -163,7 +163,7 @@ namespace MirNet.UI
         {
             PagedDataSource PageSource = new PagedDataSource();
             int CurrentIndex = 0;
-            if (Request.QueryString["CurrentIndex"] != null && int.Parse(Request.QueryString["CurrentIndex"].Trim()) > 0)
+            if (Request.QueryString["CurrentIndex"] != null && int.TryParse(Request.QueryString["CurrentIndex"].Trim(), out CurrentIndex) && CurrentIndex > 0)
             {
                 CurrentIndex = int.Parse(Request.QueryString["CurrentIndex"]);
             }
@@ -190,7 +190,7 @@ namespace MirNet.UI
         {
             PagedDataSource PageSource = new PagedDataSource();
             int CurrentIndex = 0;
-            if (System.Web.HttpContext.Current.Request.QueryString["CurrentIndex"] != null && int.Parse(System.Web.HttpContext.Current.Request.QueryString["CurrentIndex"].Trim()) > 0)
+            if (System.Web.HttpContext.Current.Request.QueryString["CurrentIndex"] != null && int.TryParse(System.Web.HttpContext.Current.Request.QueryString["CurrentIndex"].Trim(), out CurrentIndex) && CurrentIndex > 0)
             {
                 CurrentIndex = int.Parse(Request.QueryString["CurrentIndex"]);
             }

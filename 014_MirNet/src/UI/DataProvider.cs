@@ -98,8 +98,15 @@ namespace MirNet.UI
         {
             OleDbCommand cmd = new OleDbCommand(sql, Conn);
             if (Conn.State == ConnectionState.Closed) Conn.Open();
-            Object strRetur = cmd.ExecuteScalar();
-            Conn.Close();
+            Object strRetur;
+            try
+            {
+                strRetur = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                Conn.Close();
+            }
 
             return strRetur;
         }
