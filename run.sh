@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds both sites and serves them until stopped: one fastcgi-mono-server4 a site behind nginx
 # on loopback. The company site on WEB_PORT (8080), the game site on GAME_PORT (8081).
-# WEB_ROOT and GAME_ROOT name the folders served (Web/ and 014_MirNet/src/ by default);
+# WEB_ROOT and GAME_ROOT name the folders served (Web/ and MirNet/ by default);
 # NO_BUILD=1 skips the install and build; "bash run.sh build" installs and builds only.
 set -euo pipefail
 cd "$(dirname "$0")"
@@ -20,7 +20,7 @@ fi
 [ "${1:-}" = build ] && exit 0
 
 WEB_ROOT=$(realpath "${WEB_ROOT:-Web}")
-GAME_ROOT=$(realpath "${GAME_ROOT:-014_MirNet/src}")
+GAME_ROOT=$(realpath "${GAME_ROOT:-MirNet}")
 WEB_PORT=${WEB_PORT:-8080}
 GAME_PORT=${GAME_PORT:-8081}
 run=$(mktemp -d)

@@ -16,7 +16,7 @@ free_port() {
 copy=$(mktemp -d)
 chmod 755 "$copy"
 cp -r Web "$copy/web"
-cp -r 014_MirNet/src "$copy/game"
+cp -r MirNet "$copy/game"
 rm -f "$copy"/web/App_Data/*.db "$copy"/game/App_Data/*.db
 export WEB_PORT=$(free_port) GAME_PORT=$(free_port)
 WEB_ROOT="$copy/web" GAME_ROOT="$copy/game" NO_BUILD=1 bash run.sh > "$copy/run.log" 2>&1 &
