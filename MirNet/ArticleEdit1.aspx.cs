@@ -13,7 +13,7 @@ namespace MirNet
         protected HtmlHead Head1;
         protected HtmlForm form1;
         protected HtmlAnchor aPreview;
-        protected AtomNet.Web.UI.WebControls.FCKeditor.FCKeditor FCKeditor2;
+        protected FredCK.FCKeditorV2.FCKeditor FCKeditor2;
         protected Button btnSubmit;
 
         protected void Page_Load(object sender, EventArgs e)

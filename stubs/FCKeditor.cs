@@ -33,11 +33,3 @@ namespace FredCK.FCKeditorV2
         }
     }
 }
-
-// Stand-in for the game site's editor, AtomNet's FCKeditor control: the same textarea.
-namespace AtomNet.Web.UI.WebControls.FCKeditor
-{
-    public class FCKeditor : FredCK.FCKeditorV2.FCKeditor
-    {
-    }
-}

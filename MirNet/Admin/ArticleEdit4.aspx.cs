@@ -13,7 +13,7 @@ namespace MirNet.Admin
         protected HtmlHead Head1;
         protected HtmlForm form1;
         protected HtmlAnchor aPreview;
-        protected AtomNet.Web.UI.WebControls.FCKeditor.FCKeditor FCKeditor5;
+        protected FredCK.FCKeditorV2.FCKeditor FCKeditor5;
         protected Button btnSubmit;
 
         protected void Page_Load(object sender, EventArgs e)
