@@ -32,12 +32,9 @@ namespace ELTEFEN.BLL
             return ATypeDAL.DeleteATypeByid(id);
         }
 
-        /// <summary>
-        /// Returns an AType record, not an article, despite the name.
-        /// </summary>
-        public static AType GetArticlebyId(int id)
+        public static AType GetATypebyId(int id)
         {
-            return ATypeDAL.GetArticlebyId(id);
+            return ATypeDAL.GetATypebyId(id);
         }
 
         public static IList<AType> GetAllAType()

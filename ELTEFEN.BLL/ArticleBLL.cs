@@ -11,12 +11,11 @@ namespace ELTEFEN.BLL
     public static class ArticleBLL
     {
         /// <summary>
-        /// Named like the product pager but also takes typeid, which is handed on with the paging
-        /// values unchanged.
+        /// Takes typeid besides the paging values, and hands all three on unchanged.
         /// </summary>
-        public static IList<Article> GetProbypage(int currentIndex, int pageSize,int typeid)
+        public static IList<Article> GetArticlebypage(int currentIndex, int pageSize,int typeid)
         {
-            return ArticleDAL.GetProbypage(currentIndex,pageSize,typeid);
+            return ArticleDAL.GetArticlebypage(currentIndex,pageSize,typeid);
         }
 
         /// <summary>

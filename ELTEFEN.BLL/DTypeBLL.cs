@@ -32,12 +32,9 @@ namespace ELTEFEN.BLL
             return DTypeDAL.DeleteDTypeByid(id);
         }
 
-        /// <summary>
-        /// Returns a DType record, not an article, despite the name.
-        /// </summary>
-        public static DType GetArticlebyId(int id)
+        public static DType GetDTypebyId(int id)
         {
-            return DTypeDAL.GetArticlebyId(id);
+            return DTypeDAL.GetDTypebyId(id);
         }
 
         public static IList<DType> GetAllDType()

@@ -30,20 +30,14 @@ namespace ELTEFEN.BLL
         {
             return FootDAL.UpdataTitle(title,KeyWords,Description);
         }
-        /// <summary>
-        /// Calls a FootDAL method named for products; it still returns the Foot record.
-        /// </summary>
         public static Foot GetFootText()
         {
-            return FootDAL.GetProductbyId();
+            return FootDAL.GetFootText();
         }
 
-        /// <summary>
-        /// Also backed by a product-named FootDAL method, which takes the Foot to save.
-        /// </summary>
         public static int ModifyFootText(Foot foot)
         {
-            return FootDAL.ModifyProductbyId(foot);
+            return FootDAL.ModifyFootText(foot);
         }
 
         /// <summary>

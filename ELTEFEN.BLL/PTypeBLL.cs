@@ -33,12 +33,9 @@ namespace ELTEFEN.BLL
             return PTypeDAL.DeletePTypeByid(id);
         }
 
-        /// <summary>
-        /// Despite the name, this returns a PType record, not an article.
-        /// </summary>
-        public static PType GetArticlebyId(int id)
+        public static PType GetPTypebyId(int id)
         {
-            return PTypeDAL.GetArticlebyId(id);
+            return PTypeDAL.GetPTypebyId(id);
         }
 
         public static IList<PType> GetAllPType()

@@ -50,17 +50,14 @@ namespace ELTEFEN.BLL
             return ProductDAL.GetProductbyId(id);
         }
 
-        /// <summary>
-        /// Despite the Articl name, these return Product lists.
-        /// </summary>
-        public static IList<Product> GetAllArticl()
+        public static IList<Product> GetAllProduct()
         {
-            return ProductDAL.GetAllArticl();
+            return ProductDAL.GetAllProduct();
         }
 
-        public static IList<Product> GetArticlByType(int typeid)
+        public static IList<Product> GetProductByType(int typeid)
         {
-            return ProductDAL.GetArticlByType(typeid);
+            return ProductDAL.GetProductByType(typeid);
         }
 
         /// <summary>

@@ -72,7 +72,7 @@ namespace ELTEFEN.DAL
         /// </summary>
         /// <param name="id">文章类型Id</param>
         /// <returns>实例化文章类型对象</returns>
-        public static AType GetArticlebyId(int id)
+        public static AType GetATypebyId(int id)
         {
             string sql = string.Format("select * from ArticleType where tid = {0}", id);
             using (OleDbDataReader reader = DBHelper.GetReader(sql))

@@ -18,7 +18,7 @@ namespace ELTEFEN.DAL
         /// <param name="pageSize"></param>
         /// <param name="typeid"></param>
         /// <returns></returns>
-        public static IList<Article> GetProbypage(int currentIndex, int pageSize, int typeid)
+        public static IList<Article> GetArticlebypage(int currentIndex, int pageSize, int typeid)
         {
             string sql;
             // Page one is chosen when pageSize * (currentIndex - 1) is 0 and takes the newest
@@ -133,7 +133,7 @@ namespace ELTEFEN.DAL
                     // Closed before the type lookup so that only one reader is open at a time.
                     reader.Close();
                     // Null if the article's type row no longer exists.
-                    type = ATypeDAL.GetArticlebyId(atype);
+                    type = ATypeDAL.GetATypebyId(atype);
                     article.AType = type;
                     return article;
                 }
@@ -201,7 +201,7 @@ namespace ELTEFEN.DAL
                     article.AAddDate = (string)row["aAddDate"];
                     article.ADaodu = (string)row["aDaodu"];
                     // One query per article, so n rows make n+1 round trips.
-                    type = ATypeDAL.GetArticlebyId(atype);
+                    type = ATypeDAL.GetATypebyId(atype);
                     article.AType = type;                    
                     articles.Add(article);
                 }

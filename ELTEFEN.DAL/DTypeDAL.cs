@@ -71,7 +71,7 @@ namespace ELTEFEN.DAL
         /// </summary>
         /// <param name="id">下载类型Id</param>
         /// <returns>实例化下载类型对象</returns>
-        public static DType GetArticlebyId(int id)
+        public static DType GetDTypebyId(int id)
         {
             string sql = string.Format("select * from DownType where dtid = {0}", id);
             using (OleDbDataReader reader = DBHelper.GetReader(sql))

@@ -147,7 +147,7 @@ namespace ELTEFEN.DAL
 
                         reader.Close();
 
-                        article.Dtype = DTypeDAL.GetArticlebyId(id1);
+                        article.Dtype = DTypeDAL.GetDTypebyId(id1);
                         return article;
                     }
                     reader.Close();
@@ -207,7 +207,7 @@ namespace ELTEFEN.DAL
                     down.Dhit = Convert.ToInt32(row["dhit"]);
                     down.Dfilesize = Convert.ToString(row["dfilesize"]);
                     id = Convert.ToInt32(row["dtype"]);
-                    down.Dtype = DTypeDAL.GetArticlebyId(id);
+                    down.Dtype = DTypeDAL.GetDTypebyId(id);
                     dlist.Add(down);
                 }
                 return dlist;

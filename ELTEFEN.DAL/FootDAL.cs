@@ -69,7 +69,7 @@ namespace ELTEFEN.DAL
         /// 获取底部bottom栏的数据
         /// </summary>
         /// <returns></returns>
-        public static Foot GetProductbyId()
+        public static Foot GetFootText()
         {
 
             string safeOleDb = string.Format("select * from foot where fid = 1");
@@ -91,7 +91,7 @@ namespace ELTEFEN.DAL
         /// </summary>
         /// <param name="foot"></param>
         /// <returns></returns>
-        public static int ModifyProductbyId(Foot foot)
+        public static int ModifyFootText(Foot foot)
         {
             string safeOleDb = "update foot set foottext = @foottext where fid =1";
             OleDbParameter[] param = 

@@ -72,7 +72,7 @@ namespace ELTEFEN.DAL
         /// </summary>
         /// <param name="id">产品类型Id</param>
         /// <returns>实例化产品类型对象</returns>
-        public static PType GetArticlebyId(int id)
+        public static PType GetPTypebyId(int id)
         {
             string sql = string.Format("select * from producttype where ptid = {0}", id);
             using (OleDbDataReader reader = DBHelper.GetReader(sql))

@@ -135,7 +135,7 @@ namespace ELTEFEN.DAL
                     reader.Close();
                     // Null when the category row has been deleted, so callers must allow a product
                     // with no PType.
-                    product.PType = PTypeDAL.GetArticlebyId(ptype);
+                    product.PType = PTypeDAL.GetPTypebyId(ptype);
                     return product;
                 }
                 else
@@ -150,7 +150,7 @@ namespace ELTEFEN.DAL
         /// 获取所有产品信息
         /// </summary>
         /// <returns></returns>
-        public static IList<Product> GetAllArticl()
+        public static IList<Product> GetAllProduct()
         {
             string sql= "select * from products order by pid desc";
             return GetProductByOleDb(sql);
@@ -171,7 +171,7 @@ namespace ELTEFEN.DAL
         /// </summary>
         /// <param name="typeid">产品类型编号</param>
         /// <returns></returns>
-        public static IList<Product> GetArticlByType(int typeid)
+        public static IList<Product> GetProductByType(int typeid)
         {
             // Products whose pType has no matching category still appear here, with PType set to
             // null.
@@ -215,7 +215,7 @@ namespace ELTEFEN.DAL
                     product.PPrice = Convert.ToDouble(row["pPrice"]);
                     product.PImage = (string)row["pImage"];
                     // One extra query per row; a list of n products costs n+1 queries.
-                    product.PType = PTypeDAL.GetArticlebyId(ptype);
+                    product.PType = PTypeDAL.GetPTypebyId(ptype);
                     products.Add(product);
                 }                
                 return products;

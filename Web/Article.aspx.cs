@@ -30,7 +30,7 @@ public class Article : System.Web.UI.Page
         // RecordCount must be set before binding so the pager knows the page count; type 3 must
         // match the paged query.
         AspNetPager1.RecordCount = ArticleBLL.GetArticlByType(3).Count;
-        DataList1.DataSource = ELTEFEN.BLL.ArticleBLL.GetProbypage(AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, 3);
+        DataList1.DataSource = ELTEFEN.BLL.ArticleBLL.GetArticlebypage(AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, 3);
         DataList1.DataBind();
     }
 }

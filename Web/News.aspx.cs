@@ -23,10 +23,10 @@ public partial class News : System.Web.UI.Page
 
     private void pagebind()
     {
-        // The type 4 here must match the type passed to GetProbypage, or the page count will not
+        // The type 4 here must match the type passed to GetArticlebypage, or the page count will not
         // fit the rows served.
         this.AspNetPager1.RecordCount = ELTEFEN.BLL.ArticleBLL.GetArticlByType(4).Count;
-        DataList1.DataSource = ELTEFEN.BLL.ArticleBLL.GetProbypage(AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, 4);
+        DataList1.DataSource = ELTEFEN.BLL.ArticleBLL.GetArticlebypage(AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize, 4);
         DataList1.DataBind();
     }
 }

@@ -29,7 +29,7 @@ public class banben : System.Web.UI.Page
     {
         // The count loads every product just to size the pager; it must describe the same set as
         // GetProbypage.
-        AspNetPager1.RecordCount = ELTEFEN.BLL.ProductBLL.GetAllArticl().Count;
+        AspNetPager1.RecordCount = ELTEFEN.BLL.ProductBLL.GetAllProduct().Count;
         DataList1.DataSource = ELTEFEN.BLL.ProductBLL.GetProbypage(AspNetPager1.CurrentPageIndex, AspNetPager1.PageSize);
         DataList1.DataBind();
     }

@@ -41,7 +41,7 @@ public partial class Admin_zh_Down_AdminDownManger : System.Web.UI.Page
         nmodel.Dhit = Convert.ToInt32(Hits_Input.Text);
         nmodel.Dname = DName_Input.Text;
         nmodel.Dsystem = DSystem_Input.Text;
-        nmodel.Dtype = ELTEFEN.BLL.DTypeBLL.GetArticlebyId(did);
+        nmodel.Dtype = ELTEFEN.BLL.DTypeBLL.GetDTypebyId(did);
         nmodel.Downurl = Url_Input.Text;
         int length = ELTEFEN.BLL.DownBLL.AddDown(nmodel);
         if (length > 0)

@@ -41,7 +41,7 @@ public partial class Admin_zh_Down_Down : System.Web.UI.Page
  {
    
      int  classid= Convert.ToInt32(id);
-     ELTEFEN.MODEL.DType dtype=ELTEFEN.BLL.DTypeBLL.GetArticlebyId(classid);
+     ELTEFEN.MODEL.DType dtype=ELTEFEN.BLL.DTypeBLL.GetDTypebyId(classid);
      if (dtype != null)
      {
          return dtype.Dtname;

@@ -44,7 +44,7 @@ public partial class Admin_zh_Down_updater : System.Web.UI.Page
         d.Dhit = Convert.ToInt32(Hits_Input.Text);
         d.Dname= DName_Input.Text;
         d.Dsystem = DSystem_Input.Text;
-        d.Dtype = DTypeBLL.GetArticlebyId(theType);
+        d.Dtype = DTypeBLL.GetDTypebyId(theType);
         d.Did = Convert.ToInt32(HFClassID.Value);
         d.Downurl = Url_Input.Text;
         int rn = DownBLL.ModifyDownbyId(d);

@@ -159,7 +159,7 @@ public class Admin_zh_New_AdminNewManger : System.Web.UI.Page, System.Web.Sessio
         // category list is empty.
         int atId = System.Convert.ToInt32(DropDownList1.SelectedValue);
         // The category object is looked up by id; the shown code does not check it for null.
-        newArticle.AType = ELTEFEN.BLL.ATypeBLL.GetArticlebyId(atId);
+        newArticle.AType = ELTEFEN.BLL.ATypeBLL.GetATypebyId(atId);
         newArticle.APublisher = this.Plusher_Input.Text;
         // Stored as the text from the box, in the server culture's format, not as a DateTime.
         newArticle.AAddDate = this.AddDate_Input.Text;

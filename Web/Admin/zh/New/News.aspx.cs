@@ -56,7 +56,7 @@ public class Admin_zh_New_News : System.Web.UI.Page, System.Web.SessionState.IRe
     /// </summary>
     public string getTypenamebyid(object id) {
         int atId = System.Convert.ToInt32(id);
-        ELTEFEN.MODEL.AType at = ELTEFEN.BLL.ATypeBLL.GetArticlebyId(atId);
+        ELTEFEN.MODEL.AType at = ELTEFEN.BLL.ATypeBLL.GetATypebyId(atId);
         if ((at != null)) {
             return at.AtName;
         }

@@ -45,7 +45,7 @@ public partial class Admin_zh_New_updater : System.Web.UI.Page
         article.ATitle = this.Title_Input.Text;
 
         int Atype = Convert.ToInt32(DropDownList1.SelectedValue);
-        article.AType = ATypeBLL.GetArticlebyId(Atype);
+        article.AType = ATypeBLL.GetATypebyId(Atype);
 
         article.APublisher = this.Plusher_Input.Text;
         article.ADaodu = this.NewReContent_Input.Text;

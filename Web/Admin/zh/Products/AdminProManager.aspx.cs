@@ -25,7 +25,7 @@ public partial class Admin_zh_Products_AdminProManager : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        int count = ProductBLL.GetAllArticl().Count;
+        int count = ProductBLL.GetAllProduct().Count;
         // Counts every stored product; once five exist, no more can be added.
         if (count >= 5)
         {
@@ -38,7 +38,7 @@ public partial class Admin_zh_Products_AdminProManager : System.Web.UI.Page
         product.PName = this.ProLongName_Input.Text;
         product.PPrice = Convert.ToDouble(this.ProPPice_Input.Text);
         int id = Convert.ToInt32(this.DropDownList1.SelectedValue);
-        product.PType = PTypeBLL.GetArticlebyId(id);
+        product.PType = PTypeBLL.GetPTypebyId(id);
 
         DateTime nowtime = System.DateTime.Now;
         string savePath = Server.MapPath("~/up_files/pro");

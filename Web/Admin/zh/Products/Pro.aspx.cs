@@ -45,7 +45,7 @@ public partial class Admin_zh_Products_Pro : System.Web.UI.Page
     public string getTypenamebyid(object id)
     {
         int typeid = Convert.ToInt32(id);
-        ELTEFEN.MODEL.PType type = ELTEFEN.BLL.PTypeBLL.GetArticlebyId(typeid);
+        ELTEFEN.MODEL.PType type = ELTEFEN.BLL.PTypeBLL.GetPTypebyId(typeid);
         if (type != null)
         {
             return type.PtName;

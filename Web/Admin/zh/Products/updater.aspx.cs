@@ -60,7 +60,7 @@ public partial class Admin_zh_Products_updater : System.Web.UI.Page
         p.PName = ProLongName_Input.Text;
         p.PPrice = Convert.ToDouble(ProPPice_Input.Text);
         int ptid = Convert.ToInt32(DropDownList1.SelectedValue);
-        p.PType = ELTEFEN.BLL.PTypeBLL.GetArticlebyId(ptid);
+        p.PType = ELTEFEN.BLL.PTypeBLL.GetPTypebyId(ptid);
 
 
         string saveImg = "";//保存到数据库图片名（含后缀）
