@@ -9,21 +9,18 @@ namespace ELTEFEN.BLL
     /// </summary>
     public class SuccessBLL
     {
-        /// <summary>
-        /// The parameter is a Success record despite its one-letter name.
-        /// </summary>
-        public static int AddS(Success f)
+        public static int AddS(Success success)
         {
-            return SuccessDAL.AddS(f);
+            return SuccessDAL.AddS(success);
         }
-        public static int ModifySbyId(Success f)
+        public static int ModifySbyId(Success success)
         {
-            return SuccessDAL.ModifySbyId(f);
+            return SuccessDAL.ModifySbyId(success);
         }
 
-        public static int DeleteSByid(Success f)
+        public static int DeleteSByid(Success success)
         {
-            return SuccessDAL.DeleteSByid(f);
+            return SuccessDAL.DeleteSByid(success);
         }
         public static IList<Success> GetAllS()
         {

@@ -64,13 +64,13 @@ namespace ELTEFEN.DAL
         /// <summary>
         /// 使用md5对字符串进行加密
         /// </summary>
-        /// <param name="admin"></param>
+        /// <param name="password"></param>
         /// <returns></returns>
-        public static string AdminMd5(string admin)
+        public static string AdminMd5(string password)
         {
             string md = "";
             MD5 md5 = MD5.Create();
-            byte[] md5Out = md5.ComputeHash(Encoding.UTF8.GetBytes(admin));
+            byte[] md5Out = md5.ComputeHash(Encoding.UTF8.GetBytes(password));
 
             for (int i = 0; i < md5Out.Length; i++)
             {

@@ -101,7 +101,7 @@ namespace ELTEFEN.DAL
         {
             string safeOleDb = "select * from Affiche order by afid desc";
 
-            return GetArticleByOleDb(safeOleDb);
+            return GetAfficheByOleDb(safeOleDb);
         }
         /// <summary>
         /// 获取最新6条公告
@@ -111,7 +111,7 @@ namespace ELTEFEN.DAL
         {
             string safeOleDb = "select top 6 * from Affiche order by afid desc";
 
-            return GetArticleByOleDb(safeOleDb);
+            return GetAfficheByOleDb(safeOleDb);
         }
         /// <summary>
         /// 返回一个DataTable填充数据
@@ -128,7 +128,7 @@ namespace ELTEFEN.DAL
         /// </summary>
         /// <param name="OleDb"></param>
         /// <returns></returns>
-        private static IList<Affiche> GetArticleByOleDb(string OleDb)
+        private static IList<Affiche> GetAfficheByOleDb(string OleDb)
         {
             IList<Affiche> alist = new List<Affiche>();
             using (DataTable dt = DBHelper.GetDataSet(OleDb))

@@ -129,26 +129,26 @@ namespace ELTEFEN.DAL
         public static Down GetDownbyId(int id)
         {
             string safeOleDb = string.Format("select * from Downs where did = {0}", id);
-            int id1 = 0;
+            int typeid = 0;
                 using (OleDbDataReader reader = DBHelper.GetReader(safeOleDb))
                 {
                     if (reader.Read())
                     {
-                        Down article = new Down();
-                        article.Did = Convert.ToInt32(reader["did"]);
-                        article.Dname = Convert.ToString(reader["dname"]);
-                        article.Daddtime = Convert.ToDateTime(reader["daddtime"]);
-                        article.Downurl = Convert.ToString(reader["downurl"]);
-                        article.Dcontent = Convert.ToString(reader["dcontent"]);
-                        article.Dsystem = Convert.ToString(reader["dsystem"]);
-                        article.Dhit = Convert.ToInt32(reader["dhit"]);
-                        article.Dfilesize = Convert.ToString(reader["dfilesize"]);
-                        id1 = Convert.ToInt32(reader["dtype"]);
+                        Down down = new Down();
+                        down.Did = Convert.ToInt32(reader["did"]);
+                        down.Dname = Convert.ToString(reader["dname"]);
+                        down.Daddtime = Convert.ToDateTime(reader["daddtime"]);
+                        down.Downurl = Convert.ToString(reader["downurl"]);
+                        down.Dcontent = Convert.ToString(reader["dcontent"]);
+                        down.Dsystem = Convert.ToString(reader["dsystem"]);
+                        down.Dhit = Convert.ToInt32(reader["dhit"]);
+                        down.Dfilesize = Convert.ToString(reader["dfilesize"]);
+                        typeid = Convert.ToInt32(reader["dtype"]);
 
                         reader.Close();
 
-                        article.Dtype = DTypeDAL.GetDTypebyId(id1);
-                        return article;
+                        down.Dtype = DTypeDAL.GetDTypebyId(typeid);
+                        return down;
                     }
                     reader.Close();
                     return null;
@@ -192,7 +192,7 @@ namespace ELTEFEN.DAL
         private static IList<Down> GetDownByOleDb(string OleDb)
         {
             IList<Down> dlist = new List<Down>();
-            int id = 0;
+            int typeid = 0;
             using (DataTable dt = DBHelper.GetDataSet(OleDb))
             {
                 foreach (DataRow row in dt.Rows)
@@ -206,8 +206,8 @@ namespace ELTEFEN.DAL
                     down.Dsystem = Convert.ToString(row["dsystem"]);
                     down.Dhit = Convert.ToInt32(row["dhit"]);
                     down.Dfilesize = Convert.ToString(row["dfilesize"]);
-                    id = Convert.ToInt32(row["dtype"]);
-                    down.Dtype = DTypeDAL.GetDTypebyId(id);
+                    typeid = Convert.ToInt32(row["dtype"]);
+                    down.Dtype = DTypeDAL.GetDTypebyId(typeid);
                     dlist.Add(down);
                 }
                 return dlist;

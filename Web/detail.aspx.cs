@@ -20,15 +20,15 @@ public class banbenDetail : System.Web.UI.Page
      if(!IsPostBack){
       // A missing "num" becomes 0; text that is not a number throws before anything is shown.
       int id= Convert.ToInt32(Request.QueryString["num"]);
-            Product ar = ELTEFEN.BLL.ProductBLL.GetProductbyId(id);
+            Product product = ELTEFEN.BLL.ProductBLL.GetProductbyId(id);
             // PImage is a file name relative to ~/up_files/pro/.
-            imgpro.ImageUrl ="~/up_files/pro/"+ ar.PImage;
-            lblname.Text = ar.PName;
-            lblprice.Text = Convert.ToString(ar.PPrice);
+            imgpro.ImageUrl ="~/up_files/pro/"+ product.PImage;
+            lblname.Text = product.PName;
+            lblprice.Text = Convert.ToString(product.PPrice);
             // The list price shown is always derived as 1.5 times the price, e.g. 200 shows as
             // 300.
-            lbloprice.Text = Convert.ToString(ar.PPrice * 1.5);
-            licount.Text = ar.PContent;
+            lbloprice.Text = Convert.ToString(product.PPrice * 1.5);
+            licount.Text = product.PContent;
     }   
     }
 }

@@ -27,16 +27,16 @@ public class downsDetail : System.Web.UI.Page
     {
      if(!IsPostBack){
       id= Convert.ToInt32(Request.QueryString["num"]);
-            Down ar = ELTEFEN.BLL.DownBLL.GetDownbyId(id);
-            lblname.Text = ar.Dname;
-            lbllanguage.Text = ar.Dtype.Dtname;
+            Down down = ELTEFEN.BLL.DownBLL.GetDownbyId(id);
+            lblname.Text = down.Dname;
+            lbllanguage.Text = down.Dtype.Dtname;
             // The whole date part, whatever the lengths of its month and day.
-            lbldate.Text = ar.Daddtime.ToString("yyyy-MM-dd");
-            lblfilesize.Text = ar.Dfilesize;
-            lblhit.Text = ar.Dhit.ToString();
-            lblsystem.Text = ar.Dsystem;
-            hfurl.Value = ar.Downurl;
-            licontent.Text = ar.Dcontent;
+            lbldate.Text = down.Daddtime.ToString("yyyy-MM-dd");
+            lblfilesize.Text = down.Dfilesize;
+            lblhit.Text = down.Dhit.ToString();
+            lblsystem.Text = down.Dsystem;
+            hfurl.Value = down.Downurl;
+            licontent.Text = down.Dcontent;
     }   
     }
 
@@ -46,10 +46,10 @@ public class downsDetail : System.Web.UI.Page
     protected void LinkButton1_Click(object sender, EventArgs e)
     {
         int num = Convert.ToInt32(Request.QueryString["num"]);
-        Down ar = ELTEFEN.BLL.DownBLL.GetDownbyId(num);
+        Down down = ELTEFEN.BLL.DownBLL.GetDownbyId(num);
         // Counts the download before leaving for the file.
-        ELTEFEN.BLL.DownBLL.sethit(ar.Dhit + 1, ar.Did);
+        ELTEFEN.BLL.DownBLL.sethit(down.Dhit + 1, down.Did);
         // Redirect ends the response by throwing ThreadAbortException after it sends the location.
-        Response.Redirect(ar.Downurl);
+        Response.Redirect(down.Downurl);
     }
 }

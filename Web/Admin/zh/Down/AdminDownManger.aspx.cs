@@ -32,8 +32,7 @@ public partial class Admin_zh_Down_AdminDownManger : System.Web.UI.Page
             Response.Write("<script>alert('测试版本最多可以添加5条信息！购买商业版本联系QQ：10000001');window.location='http://www.vendor-site.example';</script>");
             return;
         }
-        int did = 0;
-        did = Convert.ToInt32(DropDownList1.SelectedValue);
+        int dtid = Convert.ToInt32(DropDownList1.SelectedValue);
         ELTEFEN.MODEL.Down nmodel = new ELTEFEN.MODEL.Down();
         nmodel.Daddtime = Convert.ToDateTime(AddDate_Input.Text);
         nmodel.Dcontent = DContent_Input.Value;
@@ -41,10 +40,10 @@ public partial class Admin_zh_Down_AdminDownManger : System.Web.UI.Page
         nmodel.Dhit = Convert.ToInt32(Hits_Input.Text);
         nmodel.Dname = DName_Input.Text;
         nmodel.Dsystem = DSystem_Input.Text;
-        nmodel.Dtype = ELTEFEN.BLL.DTypeBLL.GetDTypebyId(did);
+        nmodel.Dtype = ELTEFEN.BLL.DTypeBLL.GetDTypebyId(dtid);
         nmodel.Downurl = Url_Input.Text;
-        int length = ELTEFEN.BLL.DownBLL.AddDown(nmodel);
-        if (length > 0)
+        int affRow = ELTEFEN.BLL.DownBLL.AddDown(nmodel);
+        if (affRow > 0)
         {
             lblMessage.Text = "<script>alert('添加成功！');window.location='Down.aspx';</script>";
         }
@@ -59,17 +58,17 @@ public partial class Admin_zh_Down_AdminDownManger : System.Web.UI.Page
         {
             DateTime dtime = DateTime.Now;
             int filesize = FileUpload1.PostedFile.ContentLength;
-            int length = FileUpload1.PostedFile.FileName.LastIndexOf(".");
+            int position = FileUpload1.PostedFile.FileName.LastIndexOf(".");
             string FileName = FileUpload1.PostedFile.FileName;
-            if (length >= 0 && Array.IndexOf(ScriptExtensions, FileName.Substring(length).Trim().ToLower()) >= 0)
+            if (position >= 0 && Array.IndexOf(ScriptExtensions, FileName.Substring(position).Trim().ToLower()) >= 0)
             {
                 Label2.Text = "<script>alert('不能上传该类型的文件！');</script>";
                 return;
             }
-            string imgName = "df_" + dtime.ToString("yyyyMMddHHmmssfff");
-            imgName = imgName + (length >= 0 ? FileName.Substring(length) : "");
-            FileUpload1.PostedFile.SaveAs(Server.MapPath(@"~/up_files/down") + "/" + imgName);
-            Url_Input.Text = "~/up_files/down/" + imgName;
+            string newFileName = "df_" + dtime.ToString("yyyyMMddHHmmssfff");
+            newFileName = newFileName + (position >= 0 ? FileName.Substring(position) : "");
+            FileUpload1.PostedFile.SaveAs(Server.MapPath(@"~/up_files/down") + "/" + newFileName);
+            Url_Input.Text = "~/up_files/down/" + newFileName;
             FileSize_Input.Text = (filesize / 1024).ToString()+"KB";
             Label2.Text = "上传成功！";
         }

@@ -25,8 +25,8 @@ public partial class Admin_zh_Down_Down : System.Web.UI.Page
         else if (e.CommandName=="del")
         {
             int did = Convert.ToInt32(e.CommandArgument);
-             int length=ELTEFEN.BLL.DownBLL.DeleteDownByid(did);
-             if (length > 0)
+             int affRow=ELTEFEN.BLL.DownBLL.DeleteDownByid(did);
+             if (affRow > 0)
              {
                  Response.Write("<script>alert('删除成功！');window.location='Down.aspx';</script>");
              }

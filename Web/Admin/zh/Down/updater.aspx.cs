@@ -34,8 +34,7 @@ public partial class Admin_zh_Down_updater : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        int theType = 0;
-        theType = Convert.ToInt32(DropDownList1.SelectedValue);
+        int theType = Convert.ToInt32(DropDownList1.SelectedValue);
 
         Down d = new Down();
         d.Daddtime = Convert.ToDateTime(AddDate_Input.Text);
@@ -64,17 +63,17 @@ public partial class Admin_zh_Down_updater : System.Web.UI.Page
         if (FileUpload1.HasFile)
         {
             //获取系统时间
-            DateTime endTime = DateTime.Now;
+            DateTime time = DateTime.Now;
             int filelength=FileUpload1.PostedFile.ContentLength;
-            int filenames = FileUpload1.PostedFile.FileName.LastIndexOf(".");//返回上传文件扩展名的位置
-            string filenames_str = FileUpload1.PostedFile.FileName;
-            if (filenames >= 0 && Array.IndexOf(Admin_zh_Down_AdminDownManger.ScriptExtensions, filenames_str.Substring(filenames).Trim().ToLower()) >= 0)
+            int position = FileUpload1.PostedFile.FileName.LastIndexOf(".");//返回上传文件扩展名的位置
+            string fileName = FileUpload1.PostedFile.FileName;
+            if (position >= 0 && Array.IndexOf(Admin_zh_Down_AdminDownManger.ScriptExtensions, fileName.Substring(position).Trim().ToLower()) >= 0)
             {
                 Label2.Text = "<script>alert('不能上传该类型的文件！');</script>";
                 return;
             }
-            string name="df_"+endTime.ToString("yyyyMMddHHmmssfff");
-            string newname = name + (filenames >= 0 ? filenames_str.Substring(filenames) : "");//newname最终的文件名
+            string name="df_"+time.ToString("yyyyMMddHHmmssfff");
+            string newname = name + (position >= 0 ? fileName.Substring(position) : "");//newname最终的文件名
             FileUpload1.PostedFile.SaveAs(Server.MapPath("~/up_files/down") + "/" + newname);
             Url_Input.Text = "~/up_files/down/" + newname;
             FileSize_Input.Text = (filelength / 1024).ToString()+"KB";

@@ -30,16 +30,16 @@ public class Admin_zh_New_News : System.Web.UI.Page, System.Web.SessionState.IRe
     
     protected void gvaticle_RowCommand(object sender, System.Web.UI.WebControls.GridViewCommandEventArgs e) {
         if ((e.CommandName == "up")) {
-            int row = System.Convert.ToInt32(e.CommandArgument);
+            int aid = System.Convert.ToInt32(e.CommandArgument);
             // Converting to int before building the query string keeps anything but a number out
             // of the URL.
-            Response.Redirect("updater.aspx?aid=" + row);
+            Response.Redirect("updater.aspx?aid=" + aid);
         }
         else {
             if ((e.CommandName == "del")) {
-                int row = System.Convert.ToInt32(e.CommandArgument);
+                int aid = System.Convert.ToInt32(e.CommandArgument);
                 // Deletes immediately, with no confirmation on the server side.
-                int affRow = ELTEFEN.BLL.ArticleBLL.DeleteArticleByid(row);
+                int affRow = ELTEFEN.BLL.ArticleBLL.DeleteArticleByid(aid);
                 if ((affRow > 0)) {
                     Response.Write("<script>alert(\'删除成功！\');window.location=\'News.aspx\';</script>");
                 }

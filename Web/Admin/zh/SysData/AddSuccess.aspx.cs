@@ -32,12 +32,12 @@ public class Admin_zh_SysData_AddSuccess : System.Web.UI.Page
         // Only the title is required. An empty URL is stored as entered.
         if (txtAtitle.Text != "")
         {
-            Success user = new Success();
-            user.Title = txtAtitle.Text;
+            Success success = new Success();
+            success.Title = txtAtitle.Text;
             // The URL is trimmed but the title is not, so a title of only spaces passes the empty
             // check.
-            user.Url = txtAurl.Text.Trim();
-            int i = SuccessBLL.AddS(user);
+            success.Url = txtAurl.Text.Trim();
+            int i = SuccessBLL.AddS(success);
             if (i > 0)
             {
                 // The script is written straight into the response. The redirect in it reloads the

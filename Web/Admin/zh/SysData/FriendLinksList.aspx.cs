@@ -35,9 +35,9 @@ public class Admin_zh_SysData_FriendLinksList : System.Web.UI.Page
         // An empty title is rejected with an inline hint. No record is added and no file is saved.
         if( txtAtitle.Text!="")
         {
-        Friend user = new Friend();
-        user.Title = txtAtitle.Text;
-        user.Url = txtAurl.Text;
+        Friend friend = new Friend();
+        friend.Title = txtAtitle.Text;
+        friend.Url = txtAurl.Text;
         DateTime dtNow = System.DateTime.Now;
         string path = Server.MapPath("~/up_files/fre");
         // The extension is taken from the last dot, so "a.b.jpg" yields ".jpg". A name without a
@@ -53,8 +53,8 @@ public class Admin_zh_SysData_FriendLinksList : System.Web.UI.Page
         }
         string newFileName = "fre" + dtNow.ToString("yyyyMMddHHmmssfff");
         newFileName += oldFileName.Substring(position);
-        user.Img = newFileName;
-        int i = FriendBLL.AddF(user);
+        friend.Img = newFileName;
+        int i = FriendBLL.AddF(friend);
         if (i > 0)
         {
             // The image is written only after the insert reports success, so a failed insert

@@ -34,11 +34,11 @@ public class Admin_zh_SysData_Default : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        Foot user = new Foot();
-        user.Text = ProContent_Input.Value;
+        Foot foot = new Foot();
+        foot.Text = ProContent_Input.Value;
         // This goes through ModifyFootText, while the chat page uses UpdataQQText. Each page
         // writes its own text.
-        int i = FootBLL.ModifyFootText(user);
+        int i = FootBLL.ModifyFootText(foot);
         if (i > 0)
         {
             lblMessage.Text = "<script>alert('修改成功！');window.location='WebDown.aspx';</script>";

@@ -36,11 +36,11 @@ public class Admin_zh_SysData_WebQQ : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        Foot user = new Foot();
-        user.Text = ProContent_Input.Value;
+        Foot foot = new Foot();
+        foot.Text = ProContent_Input.Value;
         // Any count above zero counts as success. The alert script placed in the label runs when
         // the page renders and then reloads the page.
-        int i = FootBLL.UpdataQQText(user);
+        int i = FootBLL.UpdataQQText(foot);
         if (i > 0)
         {
             lblMessage.Text = "<script>alert('修改成功！');window.location='WebQQ.aspx';</script>";
