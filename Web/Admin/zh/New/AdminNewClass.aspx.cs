@@ -1,4 +1,3 @@
-[assembly:System.Reflection.AssemblyVersionAttribute("0.0.0.0")]
 /// <summary>
 /// Page for listing and adding article categories.
 /// </summary>
@@ -11,7 +10,7 @@ public class Admin_zh_New_AdminNewClass : System.Web.UI.Page, System.Web.Session
     
     protected System.Web.Profile.DefaultProfile Profile {
         get {
-            return ((System.Web.Profile.DefaultProfile)(this.Context.Profile));
+            return (System.Web.Profile.DefaultProfile)this.Context.Profile;
         }
     }
     
@@ -40,13 +39,12 @@ public class Admin_zh_New_AdminNewClass : System.Web.UI.Page, System.Web.Session
             typeOb.AtName = txtname.Text;
             int affRow = ELTEFEN.BLL.ATypeBLL.AddAType(typeOb);
             // When the insert affects no rows, no message is written at all.
-            if ((affRow > 0)) {
-                Response.Write("<script>alert(\'添加成功！\');window.location=\'AdminNewClass.aspx\';</script>");
+            if (affRow > 0) {
+                Response.Write("<script>alert('添加成功！');window.location='AdminNewClass.aspx';</script>");
             }
         }
         else {
-            Response.Write("<script>alert(\'添加失败！\');window.location=\'AdminNewClass.aspx\';</script>");
+            Response.Write("<script>alert('添加失败！');window.location='AdminNewClass.aspx';</script>");
         }
     }
 }
-#pragma warning restore 1591

@@ -119,7 +119,7 @@ public class Admin_zh_New_AdminNewManger : System.Web.UI.Page, System.Web.Sessio
     /// </remarks>
     protected global::System.Web.Profile.DefaultProfile Profile {
         get {
-            return ((global::System.Web.Profile.DefaultProfile)(this.Context.Profile));
+            return (global::System.Web.Profile.DefaultProfile)this.Context.Profile;
         }
     }
     
@@ -165,14 +165,13 @@ public class Admin_zh_New_AdminNewManger : System.Web.UI.Page, System.Web.Sessio
         newArticle.AAddDate = this.AddDate_Input.Text;
         newArticle.AContent = NewContent_Input.Value;
         int affRow = ELTEFEN.BLL.ArticleBLL.AddArticle(newArticle);
-        if ((affRow > 0)) {
+        if (affRow > 0) {
             // The script goes into the label's text, so it runs only if the label renders its text
             // as raw HTML.
-            lblMessage.Text = "<script>alert(\'添加成功！\');window.location=\'News.aspx\';</script>";
+            lblMessage.Text = "<script>alert('添加成功！');window.location='News.aspx';</script>";
         }
         else {
-            lblMessage.Text = "<script>alert(\'添加失败！\');window.location=\'News.aspx\';</script>";
+            lblMessage.Text = "<script>alert('添加失败！');window.location='News.aspx';</script>";
         }
     }
 }
-#pragma warning restore 1591

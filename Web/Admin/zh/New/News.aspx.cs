@@ -7,7 +7,7 @@ public class Admin_zh_New_News : System.Web.UI.Page, System.Web.SessionState.IRe
     
     protected System.Web.Profile.DefaultProfile Profile {
         get {
-            return ((System.Web.Profile.DefaultProfile)(this.Context.Profile));
+            return (System.Web.Profile.DefaultProfile)this.Context.Profile;
         }
     }
     
@@ -29,22 +29,22 @@ public class Admin_zh_New_News : System.Web.UI.Page, System.Web.SessionState.IRe
     }
     
     protected void gvaticle_RowCommand(object sender, System.Web.UI.WebControls.GridViewCommandEventArgs e) {
-        if ((e.CommandName == "up")) {
+        if (e.CommandName == "up") {
             int aid = System.Convert.ToInt32(e.CommandArgument);
             // Converting to int before building the query string keeps anything but a number out
             // of the URL.
             Response.Redirect("updater.aspx?aid=" + aid);
         }
         else {
-            if ((e.CommandName == "del")) {
+            if (e.CommandName == "del") {
                 int aid = System.Convert.ToInt32(e.CommandArgument);
                 // Deletes immediately, with no confirmation on the server side.
                 int affRow = ELTEFEN.BLL.ArticleBLL.DeleteArticleByid(aid);
-                if ((affRow > 0)) {
-                    Response.Write("<script>alert(\'删除成功！\');window.location=\'News.aspx\';</script>");
+                if (affRow > 0) {
+                    Response.Write("<script>alert('删除成功！');window.location='News.aspx';</script>");
                 }
                 else {
-                    Response.Write("<script>alert(\'删除失败！\');window.location=\'News.aspx\';</script>");
+                    Response.Write("<script>alert('删除失败！');window.location='News.aspx';</script>");
                 }
             }
         }
@@ -57,10 +57,9 @@ public class Admin_zh_New_News : System.Web.UI.Page, System.Web.SessionState.IRe
     public string getTypenamebyid(object id) {
         int atId = System.Convert.ToInt32(id);
         ELTEFEN.MODEL.AType at = ELTEFEN.BLL.ATypeBLL.GetATypebyId(atId);
-        if ((at != null)) {
+        if (at != null) {
             return at.AtName;
         }
         return "";
     }
 }
-#pragma warning restore 1591
