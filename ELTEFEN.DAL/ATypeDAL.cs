@@ -35,7 +35,7 @@ namespace ELTEFEN.DAL
         public static int ModifyATypebyId(AType atype)
         {
             // tid is last in the SQL and in paras, since OLE DB matches by position.
-            string sql = string.Format("update ArticleType set tName=@tName where tid = @tid");
+            string sql = "update ArticleType set tName=@tName where tid = @tid";
             OleDbParameter[] paras = new OleDbParameter[]{
                 new OleDbParameter("@tName",atype.AtName),
                 new OleDbParameter("@tid",atype.AtId)
@@ -78,7 +78,7 @@ namespace ELTEFEN.DAL
             using (OleDbDataReader reader = DBHelper.GetReader(sql))
             {
                 // Only the first matching row is used; an unknown id yields null.
-                if (reader.Read() == true)
+                if (reader.Read())
                 {
                     AType atype = new AType();
                     // Direct casts throw if tid or tName is DBNull.

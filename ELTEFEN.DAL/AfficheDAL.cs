@@ -119,7 +119,7 @@ namespace ELTEFEN.DAL
         /// <returns></returns>
         public static DataTable GetALLAfficheDT()
         {
-            string safeOleDb = string.Format("select * from Affiche order by afid desc ");
+            string safeOleDb = "select * from Affiche order by afid desc ";
             DataTable dt = DBHelper.GetDataSet(safeOleDb);
             return dt;
         }

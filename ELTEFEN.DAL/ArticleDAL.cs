@@ -117,10 +117,9 @@ namespace ELTEFEN.DAL
             using (OleDbDataReader reader = DBHelper.GetReader(sql))
             {
                 // A missing id returns null instead of throwing.
-                if (reader.Read() == true)
+                if (reader.Read())
                 {
                     Article article = new Article();
-                    AType type = null;
                     article.AId = (int)reader["aId"];
                     atype = (int)reader["aType"];
                     article.ATitle = (string)reader["aTitle"];
@@ -133,8 +132,7 @@ namespace ELTEFEN.DAL
                     // Closed before the type lookup so that only one reader is open at a time.
                     reader.Close();
                     // Null if the article's type row no longer exists.
-                    type = ATypeDAL.GetATypebyId(atype);
-                    article.AType = type;
+                    article.AType = ATypeDAL.GetATypebyId(atype);
                     return article;
                 }
                 else
@@ -172,7 +170,7 @@ namespace ELTEFEN.DAL
         public static DataTable GetALLArticlDT()
         {
             // Raw rows with the type id only, no AType resolved.
-            string sql = string.Format("select * from articles order by aid desc ");
+            string sql = "select * from articles order by aid desc ";
             DataTable dt = DBHelper.GetDataSet(sql);
             return dt;
         }
@@ -192,7 +190,6 @@ namespace ELTEFEN.DAL
                 foreach (DataRow row in dt.Rows)
                 {
                     Article article = new Article();
-                    AType type = null;
                     article.AId = (int)row["aId"];
                     atype = (int)row["aType"];
                     article.ATitle = (string)row["aTitle"];
@@ -201,8 +198,7 @@ namespace ELTEFEN.DAL
                     article.AAddDate = (string)row["aAddDate"];
                     article.ADaodu = (string)row["aDaodu"];
                     // One query per article, so n rows make n+1 round trips.
-                    type = ATypeDAL.GetATypebyId(atype);
-                    article.AType = type;                    
+                    article.AType = ATypeDAL.GetATypebyId(atype);
                     articles.Add(article);
                 }
                 return articles;

@@ -21,10 +21,9 @@ namespace ELTEFEN.DAL
         {
             get
             {
-                string connstring = DBHelper.CONN_STRING_NON_DTC;
                 if (connection == null)
                 {
-                    connection = new OleDbConnection(connstring);
+                    connection = new OleDbConnection(CONN_STRING_NON_DTC);
                     connection.Open();
                 }
                 else if (connection.State == ConnectionState.Closed)

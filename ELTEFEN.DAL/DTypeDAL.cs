@@ -35,7 +35,7 @@ namespace ELTEFEN.DAL
         public static int ModifyDTypebyId(DType dType)
         {
             // dtid is the final placeholder, so its parameter must be the final element of paras.
-            string sql = string.Format("update DownType set dtName=@dtName where dtid = @dtid");
+            string sql = "update DownType set dtName=@dtName where dtid = @dtid";
             OleDbParameter[] paras = new OleDbParameter[]{
                 new OleDbParameter("@dtName",dType.Dtname),
                 new OleDbParameter("@dtid",dType.Dtid)
@@ -77,7 +77,7 @@ namespace ELTEFEN.DAL
             using (OleDbDataReader reader = DBHelper.GetReader(sql))
             {
                 // Only the first row counts; an unknown id returns null.
-                if (reader.Read() == true)
+                if (reader.Read())
                 {
                     DType dType = new DType();
                     // Direct casts throw if a column holds DBNull.

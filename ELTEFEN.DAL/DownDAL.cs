@@ -180,7 +180,7 @@ namespace ELTEFEN.DAL
         /// <returns></returns>
         public static DataTable GetALLDownDT()
         {
-            string safeOleDb = string.Format("select * from Downs order by did desc ");
+            string safeOleDb = "select * from Downs order by did desc ";
             DataTable dt = DBHelper.GetDataSet(safeOleDb);
             return dt;
         }

@@ -9,14 +9,12 @@ namespace ELTEFEN.DAL
     {
         public static string GetTitle()
         {
-            string titletext = string.Empty;
-            string safeOleDb = string.Format("select title from title where id = 1");
+            string safeOleDb = "select title from title where id = 1";
             using (OleDbDataReader reader = DBHelper.GetReader(safeOleDb))
             {
                 if (reader.Read())
                 {
-                    titletext = Convert.ToString(reader["title"]);
-                    return titletext;
+                    return Convert.ToString(reader["title"]);
                 }
                 reader.Close();
                 return null;
@@ -24,14 +22,12 @@ namespace ELTEFEN.DAL
         }
         public static string GetKeyWords()
         {
-            string keyWord = string.Empty;
-            string safeOleDb = string.Format("select KeyWords from title where id = 1");
+            string safeOleDb = "select KeyWords from title where id = 1";
             using (OleDbDataReader reader = DBHelper.GetReader(safeOleDb))
             {
                 if (reader.Read())
                 {
-                    keyWord = Convert.ToString(reader["KeyWords"]);
-                    return keyWord;
+                    return Convert.ToString(reader["KeyWords"]);
                 }
                 reader.Close();
                 return null;
@@ -39,14 +35,12 @@ namespace ELTEFEN.DAL
         }
         public static string GetDescription()
         {
-            string description = string.Empty;
-            string safeOleDb = string.Format("select Description from title where id = 1");
+            string safeOleDb = "select Description from title where id = 1";
             using (OleDbDataReader reader = DBHelper.GetReader(safeOleDb))
             {
                 if (reader.Read())
                 {
-                    description = Convert.ToString(reader["Description"]);
-                    return description;
+                    return Convert.ToString(reader["Description"]);
                 }
                 reader.Close();
                 return null;
@@ -72,7 +66,7 @@ namespace ELTEFEN.DAL
         public static Foot GetFootText()
         {
 
-            string safeOleDb = string.Format("select * from foot where fid = 1");
+            string safeOleDb = "select * from foot where fid = 1";
             using (OleDbDataReader reader = DBHelper.GetReader(safeOleDb))
             {
                 if (reader.Read())
@@ -109,7 +103,7 @@ namespace ELTEFEN.DAL
         public static Foot GetQQText()
         {
 
-            string safeOleDb = string.Format("select * from foot where fid = 2");
+            string safeOleDb = "select * from foot where fid = 2";
             using (OleDbDataReader reader = DBHelper.GetReader(safeOleDb))
             {
                 if (reader.Read())

@@ -35,7 +35,7 @@ namespace ELTEFEN.DAL
         public static int ModifyPTypebyId(PType ptype)
         {
             // Parameters bind by position, so ptid must stay after ptName in paras.
-            string sql = string.Format("update producttype set ptName=@ptName where ptid = @ptid");
+            string sql = "update producttype set ptName=@ptName where ptid = @ptid";
             OleDbParameter[] paras = new OleDbParameter[]{
                 new OleDbParameter("@ptName",ptype.PtName),
                 new OleDbParameter("@ptid",ptype.PtId)
@@ -78,7 +78,7 @@ namespace ELTEFEN.DAL
             using (OleDbDataReader reader = DBHelper.GetReader(sql))
             {
                 // An unknown id returns null; only the first row is read.
-                if (reader.Read() == true)
+                if (reader.Read())
                 {
                     PType ptype = new PType();
                     // Casts throw InvalidCastException if the column is DBNull.

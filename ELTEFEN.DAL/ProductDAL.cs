@@ -118,7 +118,7 @@ namespace ELTEFEN.DAL
             {
                 // Only the first matching row is read; a missing id yields null rather than an
                 // exception.
-                if (reader.Read() == true)
+                if (reader.Read())
                 {
                     Product product = new Product();
                     // Direct casts throw InvalidCastException if a column holds DBNull, so every
@@ -185,7 +185,7 @@ namespace ELTEFEN.DAL
         public static DataTable GetALLProDT()
         {
             // Returns the raw rows without resolving categories, unlike the list methods.
-            string sql = string.Format("select * from products order by pid desc ");
+            string sql = "select * from products order by pid desc ";
             DataTable dt = DBHelper.GetDataSet(sql);
             return dt;
         }

@@ -37,7 +37,7 @@ namespace ELTEFEN.DAL
         public static int ModifySbyId(Success success)
         {
             // id is last in both the SQL and paras, since binding is by position.
-            string sql = string.Format("update Success set title=@title,url=@url where id = @id");
+            string sql = "update Success set title=@title,url=@url where id = @id";
             OleDbParameter[] paras = new OleDbParameter[]{
                 new OleDbParameter("@title",success.Title),
                 new OleDbParameter("@url",success.Url),

@@ -25,7 +25,7 @@ public class newsDetail : System.Web.UI.Page
         ELTEFEN.MODEL.Article ar = ELTEFEN.BLL.ArticleBLL.GetArticlebyId(id);
         lblTitle.Text = ar.ATitle;
         lblpublisher.Text = ar.APublisher;
-        lbldate.Text = ar.AAddDate.ToString();
+        lbldate.Text = ar.AAddDate;
         // Content goes into a Literal, so any markup stored in the article is rendered as HTML.
         licounter.Text = ar.AContent;
     }
